@@ -80,7 +80,7 @@ namespace Quarimex.BackOffice.Contracts.Data
         /// Список организаций, к которым относится данное 
         /// мероприятие.
         /// </summary>
-        [DataMember(Name = "сrmIdsToApplyTo", IsRequired = false)]
+        [DataMember(Name = "crmIdsToApplyTo", IsRequired = false)]
 		public string[] CrmIdsToApplyTo { get; set; }
 	}
 }

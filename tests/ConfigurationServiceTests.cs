@@ -1,6 +1,9 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Json;
 using System.ServiceModel;
+using System.Text;
 using Quarimex.BackOffice.Contracts;
 using Quarimex.BackOffice.Contracts.Data;
 using Xunit;
@@ -141,7 +144,7 @@ namespace Quarimex.BackOffice.Tests
 		}
 
 		/// <summary>
-		/// Мероприятия по организациям учитывают выбранные организации, неизвестные Crm Id возвращаются отдельно.
+		/// Мероприятия по организациям учитывают выбранные организации под именем crmIdsToApplyTo, неизвестные Crm Id возвращаются отдельно.
 		/// </summary>
 		[Fact]
 		public void GetMarketingCampaignsWithCrmId_AppliesChosenOrganizationsRule()
@@ -153,6 +156,10 @@ namespace Quarimex.BackOffice.Tests
 			Assert.Equal(
 				new[] { "grill-center: Счастливые часы", "grill-station: Счастливые часы, Скидка на вокзале" },
 				response.MarketingCampaigns.Select(pair => pair.Key.CrmId + ": " + string.Join(", ", pair.Value.Select(c => c.Name))));
+
+			var json = new MemoryStream();
+			new DataContractJsonSerializer(typeof(MarketingCampaign)).WriteObject(json, response.MarketingCampaigns.Last().Value.Last());
+			Assert.Contains("\"crmIdsToApplyTo\":[\"grill-station\"]", Encoding.UTF8.GetString(json.ToArray()));
 		}
 	}
 }
